@@ -1,0 +1,148 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Belichtung : MonoBehaviour {
+	private float wanddicke;
+	private float ffa;
+	private float ci;
+	private float ergebnis;
+	private float d;
+	private float a;
+	private float bezugswand = 5.4f;
+	private float bg;
+	private float bbg = 150;
+	
+	private float hwz = 10.4f;
+	private string info = string.Empty;
+	
+	public GameObject Infobox; 
+	public Text InfoText; 
+	public Text ergebnisText; 
+	public Text infoText; 
+
+	
+	
+	// Get The  Wanddicke
+	public void GetWanddicke (string WD)
+	{
+		// float.Parse uses the current culture's decimal separator and throws on empty or
+		// non-numeric text.
+		wanddicke = float.Parse (WD);
+		Debug.Log (wanddicke);
+	}
+	
+	//Get Ffa
+	public void GetFfa (string FFA)
+	{
+		ffa = float.Parse (FFA);
+		Debug.Log (ffa);
+	}
+	
+	//Ci Wert
+	public void GetCi (string CI)
+	{
+		ci = float.Parse (CI);
+		Debug.Log (ci);
+	}
+	
+	// Schwärzung D
+	public void Schwärzung (string D)
+	{
+		d = float.Parse (D);
+		Debug.Log (d);
+	}
+	
+	
+	// Rechnung
+	public void Berechnen (float cf)
+	{
+		//Input Check
+		CheckInputWanddicke ();
+		// The checks only warn and zero the value. The formula still runs, and the message from
+		// the last failing check is the one shown.
+		CheckInputFFA ();
+		CheckInputCi ();
+		CheckInputSchwärzung ();
+
+
+		//Formel
+		a = (wanddicke - bezugswand) / hwz;
+		// Each hwz mm above bezugswand doubles bg: wanddicke 15.8 gives a = 1 and bg = 300.
+		bg = bbg * Mathf.Pow (2, a);
+		ergebnis = bg * (ffa * ffa / 250000) * d / 3 * cf / 1.6f;
+		// Example: wanddicke 5.4, ffa 500, d 3, cf 1.6 and ci 1 give 150. A ci of 0 gives Infinity
+		// or NaN, not an exception.
+		ergebnis /= ci;
+		
+		//Ergebnis Rundung
+		string Ergebnis = ergebnis.ToString ("N2");
+		
+		ergebnisText.text = string.Empty + Ergebnis;
+		
+		// debug
+		print (bg);
+		print (ergebnis);
+	}
+		
+	//Input Check funktionen
+	public void CheckInputWanddicke() {
+		if (wanddicke <= 0) {
+			Infobox.SetActive (true);
+			
+			if (Sprachen.Sprache == 1) { 
+				InfoText.text = "Die Wanddicke überprüfen!"; }
+			if (Sprachen.Sprache == 2) {
+				InfoText.text = "Check Thikness!";
+			}
+			wanddicke = 0;
+		}
+	}
+	public void CheckInputFFA(){
+		if (ffa <= 0) {
+			Infobox.SetActive (true);
+			
+			if (Sprachen.Sprache == 1) { 
+				InfoText.text = "Den Abstand überprüfen!";}
+			if (Sprachen.Sprache == 2) {
+				InfoText.text = "Check Distance!"; 
+			}
+			ffa = 0;
+		}
+	}
+	public void CheckInputCi(){
+		if (ci <= 0) {
+			Infobox.SetActive (true);
+
+			if (Sprachen.Sprache == 1) {
+				InfoText.text = "Die Aktivität überprüfen!";}
+			if (Sprachen.Sprache == 2) {
+				InfoText.text = "Check Activity!"; 
+			}
+			ci = 0;
+		}
+	}
+	public void CheckInputSchwärzung(){
+		if (d <= 0) {
+			Infobox.SetActive (true);
+
+			if (Sprachen.Sprache == 1) { 
+				InfoText.text = "Die Schwärzung überprüfen!";}
+			if (Sprachen.Sprache == 2) { 
+				InfoText.text = "Check Density!";}
+			d = 0;
+		}
+		// Accepted density is 0 < d < 4.8.
+		if (d >= 4.8f) {
+			Infobox.SetActive (true);
+			
+			if (Sprachen.Sprache == 1) { 
+				InfoText.text = "Die Schwärzung überprüfen!";}
+			if (Sprachen.Sprache == 2) { 
+				InfoText.text = "Check Density!";}
+			d = 0;
+		}
+	}
+	public void Reset(){
+		Infobox.SetActive (false);
+	}
+}
