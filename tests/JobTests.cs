@@ -1,5 +1,5 @@
 using System.Globalization;
-using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // Sprachen.Sprache is static: the tests that touch it are all in this class, so xunit runs them
@@ -66,7 +66,7 @@ public class JobTests {
 				Assert.Equal (sprache, Sprachen.Sprache);
 				string deutsch = sprache == 1 ? "shown" : "hidden", english = sprache == 2 ? "shown" : "hidden";
 				Assert.Equal (new[] { deutsch, english, deutsch, english }, new[] { "DeutschOk", "EnglischOk", "Deutsch", "Englisch" }.Select (o => scene.State ("Sprachen." + o)));
-				Assert.All (scene.Objects.Where (o => o.Key.StartsWith ("Sprachen.") && o.Value is UnityEngine.UI.Text), o => Assert.NotNull (scene.State (o.Key)));
+				Assert.All (scene.Objects.Where (o => o.Key.StartsWith ("Sprachen.") && o.Value is Text), o => Assert.NotNull (scene.State (o.Key)));
 				Assert.Equal (sprache == 1 ? "StrahlenQuelle wählen: " : "Select Source: ", scene.State ("Sprachen.Ueberschrift"));
 				Assert.Equal (sprache == 1 ? "Wanddicke in mm :" : "Thickness in mm :", scene.State ("Sprachen.WanddickeText1Co"));
 			}
