@@ -25,30 +25,30 @@ public class Belichtung : MonoBehaviour {
 	// Get The  Wanddicke
 	public void GetWanddicke (string WD)
 	{
-		// float.Parse uses the current culture's decimal separator and throws on empty or
-		// non-numeric text.
-		wanddicke = float.Parse (WD);
+		// float.TryParse uses the current culture's decimal separator and gives 0 for empty or
+		// non-numeric text, which the check then rejects.
+		float.TryParse (WD, out wanddicke);
 		Debug.Log (wanddicke);
 	}
 	
 	//Get Ffa
 	public void GetFfa (string FFA)
 	{
-		ffa = float.Parse (FFA);
+		float.TryParse (FFA, out ffa);
 		Debug.Log (ffa);
 	}
 	
 	//Ci Wert
 	public void GetCi (string CI)
 	{
-		ci = float.Parse (CI);
+		float.TryParse (CI, out ci);
 		Debug.Log (ci);
 	}
 	
 	// Schwärzung D
 	public void Schwärzung (string D)
 	{
-		d = float.Parse (D);
+		float.TryParse (D, out d);
 		Debug.Log (d);
 	}
 	
@@ -58,11 +58,15 @@ public class Belichtung : MonoBehaviour {
 	{
 		//Input Check
 		CheckInputWanddicke ();
-		// The checks only warn and zero the value. The formula still runs, and the message from
-		// the last failing check is the one shown.
+		// A failing check warns and zeroes its value, and the message from the last failing
+		// check is the one shown. Then the result is emptied and the formula does not run.
 		CheckInputFFA ();
 		CheckInputCi ();
 		CheckInputSchwärzung ();
+		if (wanddicke == 0 || ffa == 0 || ci == 0 || d == 0) {
+			ergebnisText.text = string.Empty;
+			return;
+		}
 
 
 		//Formel
@@ -70,8 +74,7 @@ public class Belichtung : MonoBehaviour {
 		// Each hwz mm above bezugswand doubles bg: wanddicke 15.8 gives a = 1 and bg = 300.
 		bg = bbg * Mathf.Pow (2, a);
 		ergebnis = bg * (ffa * ffa / 250000) * d / 3 * cf / 1.6f;
-		// Example: wanddicke 5.4, ffa 500, d 3, cf 1.6 and ci 1 give 150. A ci of 0 gives Infinity
-		// or NaN, not an exception.
+		// Example: wanddicke 5.4, ffa 500, d 3, cf 1.6 and ci 1 give 150.
 		ergebnis /= ci;
 		
 		//Ergebnis Rundung

@@ -26,28 +26,28 @@ public class BelichtungCo : MonoBehaviour {
 	// Get The  Wanddicke
 	public void GetWanddicke (string WD)
 	{
-		wanddicke = float.Parse (WD);
+		float.TryParse (WD, out wanddicke);
 		Debug.Log (wanddicke);
 	}
 	
 	//Get Ffa
 	public void GetFfa (string FFA)
 	{
-		ffa = float.Parse (FFA);
+		float.TryParse (FFA, out ffa);
 		Debug.Log (ffa);
 	}
 	
 	//Ci Wert
 	public void GetCi (string CI)
 	{
-		ci = float.Parse (CI);
+		float.TryParse (CI, out ci);
 		Debug.Log (ci);
 	}
 	
 	// Schwärzung D
 	public void Schwärzung (string D)
 	{
-		d = float.Parse (D);
+		float.TryParse (D, out d);
 		Debug.Log (d);
 	}
 	
@@ -55,12 +55,16 @@ public class BelichtungCo : MonoBehaviour {
 	// Rechnung
     public void Berechnen (float cf)
 	{    //Input Check
-        // The checks only warn and zero the value. The formula still runs, and the message from
-        // the last failing check is the one shown.
+        // A failing check warns and zeroes its value, and the message from the last failing
+        // check is the one shown. Then the result is emptied and the formula does not run.
         CheckInputWanddicke();
         CheckInputFFA();
         CheckInputCi();
         CheckInputSchwärzung();
+        if (wanddicke == 0 || ffa == 0 || ci == 0 || d == 0) {
+            ergebnisText.text = string.Empty;
+            return;
+        }
 
 				//Formel
 
